@@ -85,8 +85,8 @@ namespace quxiantu
 
         /// <summary>
         /// Builds the chart text on the server first, then has the client run LoadHigChar() after
-        /// the partial postback; the script presumably reads txttest, so it must be filled before
-        /// the script starts.
+        /// the partial postback; LoadHigChar() reads txttest, so it must be filled before the
+        /// script starts.
         /// </summary>
         protected void Button1_Click(object sender, EventArgs e)
         {
